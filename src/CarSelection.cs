@@ -1,0 +1,48 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class CarSelection : MonoBehaviour {
+
+	public Color[] arry1;
+
+	public GameObject truck;
+	public GameObject truck1;
+
+	private int currentCarNumber;
+
+	// Use this for initialization
+	void Start ()
+	{
+		currentCarNumber = 0;
+		// The tint starts at index 0. arry1 must hold at least one colour, or indexing throws.
+		truck.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
+		truck1.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
+	}
+	
+	/// <summary>
+	/// value is the step, usually +1 or -1. Reaching 4 or more wraps to 0, and 0 or less jumps to
+	/// 4. Example: from 3, +1 gives 4 and then 0; from 1, -1 gives 0 and then 4. arry1 therefore
+	/// needs at least 5 entries.
+	/// </summary>
+	public void OnCarChangeBtn(int value)
+	{
+		currentCarNumber += value;
+		if (currentCarNumber >= 4)
+		{
+			currentCarNumber = 0;
+		}
+		else if (currentCarNumber <= 0)
+		{
+			currentCarNumber = 4;
+		}
+		truck.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
+		truck1.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
+	}
+	public void OnPlayBtn()
+	{
+		// The chosen tint index is saved so the next scene can read it back after the load.
+		PlayerPrefs.SetInt("ColorNumber", currentCarNumber);
+		SceneManager.LoadScene("Snow1");
+	}
+	
+}

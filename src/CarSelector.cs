@@ -1,0 +1,287 @@
+using UnityEngine.SceneManagement;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows one vehicle at a time by activating exactly one of the eight spinners and recording its
+/// 1-based number in carSelected. Buy checks which spinner is active to decide what to show.
+/// </summary>
+public class CarSelector : MonoBehaviour
+{
+
+	public GameObject Smippner1;
+	public GameObject Smippner2;
+	public GameObject Smippner3;
+	public GameObject Smippner4;
+	public GameObject Smippner5;
+	public GameObject Smippner6;
+	public GameObject Smippner7;
+	public GameObject Smippner8;
+	public int carSelected;
+
+	/// <summary>
+	/// count starts at 0, so Update changes nothing until Next or previus is first pressed. Until
+	/// then the direct TruckNSelect buttons control which spinner is shown.
+	/// </summary>
+	int count;
+
+	// Use this for initialization
+	void Start()
+	{
+		Smippner1.SetActive(true);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 1;
+
+	}
+	/// <summary>
+	/// Each TruckNSelect activates spinner N only and sets carSelected to N. If count is not 0, the
+	/// next Update overrides this with the spinner for count.
+	/// </summary>
+	public void Truck1Select()
+	{
+		Smippner1.SetActive(true);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 1;
+
+	}
+	public void Truck2Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(true);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 2;
+
+	}
+	public void Truck3Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(true);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 3;
+
+	}
+	public void Truck4Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(true);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 4;
+
+	}
+	public void Truck5Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(true);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 5;
+
+	}
+	public void Truck6Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(true);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(false);
+		carSelected = 6;
+
+	}
+	public void Truck7Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(true);
+		Smippner8.SetActive(false);
+		carSelected = 7;
+
+	}
+
+	public void Truck8Select()
+	{
+		Smippner1.SetActive(false);
+		Smippner2.SetActive(false);
+		Smippner3.SetActive(false);
+		Smippner4.SetActive(false);
+		Smippner5.SetActive(false);
+		Smippner6.SetActive(false);
+		Smippner7.SetActive(false);
+		Smippner8.SetActive(true);
+		carSelected = 8;
+
+	}
+
+	// Update is called once per frame
+	void Update()
+	{
+		Debug.Log(carSelected);
+		// Once count is 1 to 8, the matching spinner is forced on every frame. This keeps the
+		// arrow navigation and the active spinner in step.
+		if (count == 1)
+		{
+			Smippner1.SetActive(true);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(false);
+			carSelected = 1;
+			// Only the first vehicle pushes its number to DataHandler here. Vehicles 2 to 8 are
+			// set through the Buy methods when bought.
+			DataHandler._instance.selectCar(1);
+
+		}
+		if (count == 2)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(true);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(false);
+			carSelected = 2;
+
+		}
+		if (count == 3)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(true);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(false);
+			carSelected = 3;
+
+		}
+		if (count == 4)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(true);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(false);
+			carSelected = 4;
+
+		}
+		if (count == 5)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(true);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(false);
+			carSelected = 5;
+
+		}
+		if (count == 6)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(true);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(false);
+			carSelected = 6;
+
+		}
+		if (count == 7)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(true);
+			Smippner8.SetActive(false);
+			carSelected = 7;
+
+		}
+		if (count == 8)
+		{
+			Smippner1.SetActive(false);
+			Smippner2.SetActive(false);
+			Smippner3.SetActive(false);
+			Smippner4.SetActive(false);
+			Smippner5.SetActive(false);
+			Smippner6.SetActive(false);
+			Smippner7.SetActive(false);
+			Smippner8.SetActive(true);
+			carSelected = 8;
+
+		}
+	}
+
+	/// <summary>
+	/// Moves one step right, clamped so count never goes above 8.
+	/// </summary>
+	public void Next() {
+		count++;
+		if (count >= 8)
+		{
+			count = 8;
+		}
+	}
+	/// <summary>
+	/// Moves one step left, clamped at 1. Once count has been set, it never returns to 0.
+	/// </summary>
+	public void previus() {
+		count--;
+		if (count <= 1)
+		{
+			count = 1;
+		}
+	}
+}
