@@ -1,0 +1,71 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ShopTests : GameTest
+{
+	static void OpenShop() => Run("frames 1", "click MenuManager.play Selection", "frames 2");
+
+	[Fact]
+	public void BrowsingShowsTheOwnedFirstVehicleAndALockedOnesPrice()
+	{
+		OpenShop();
+		Assert.True(Shown("Truck1") && Shown("Owned1") && Shown("PlayButton"));
+		Run("click CarSelector.Truck3Select", "frames 1");
+		Assert.True(Shown("Truck3") && Shown("Price2") && Shown("BuyButton2"));
+		Assert.False(Shown("Truck1") || Shown("Owned3") || Shown("PlayButton") || Shown("PlayButton1"));
+		Assert.Equal("100", Find("Price2").GetComponent<Text>().text);
+		Run("click CarSelector.Next", "click CarSelector.Next", "frames 2");
+		Assert.True(Shown("Truck2") && Shown("BuyButton1"));
+		Run("click CarSelector.previus", "frames 2");
+		Assert.True(Shown("Truck1") && Shown("PlayButton"));
+		Assert.False(Shown("Truck2"));
+	}
+
+	[Fact]
+	public void BuyingCutsTheBalanceSavesTheLockAndSelectsTheVehicle()
+	{
+		Run("frames 1");
+		EarnCrowns(11);
+		OpenShop();
+		Run("click CarSelector.Truck2Select", "frames 1", "click Buy.Buy1", "frames 1");
+		Assert.Equal(5, PlayerPrefs.GetInt("Highscore"));
+		Assert.Equal(1, PlayerPrefs.GetInt("lock1"));
+		Assert.Equal(2, DataHandler.carSel);
+		Assert.True(Shown("Owned2") && Shown("PlayButton1"));
+		Assert.False(Shown("BuyButton1") || Shown("Price1"));
+	}
+
+	[Fact]
+	public void TooFewCrownsShowNotBoughtWhichOkHides()
+	{
+		Run("frames 1");
+		EarnCrowns(9);
+		OpenShop();
+		Run("click CarSelector.Truck2Select", "frames 1", "click Buy.Buy1");
+		Assert.True(Shown("NotBought"));
+		Assert.Equal(45, PlayerPrefs.GetInt("Highscore"));
+		Assert.Equal(0, PlayerPrefs.GetInt("lock1"));
+		Run("click Ok.Off");
+		Assert.False(Shown("NotBought"));
+	}
+
+	[Fact]
+	public void PlayingTheShownVehicleShowsItInTheArena()
+	{
+		OpenShop();
+		Run("click CarSelector.Truck8Select", "click LevelLoad.LoadLevel 2", "frames 2");
+		Assert.Equal("Level1", Scene);
+		Assert.True(Shown("Truck8"));
+		for (int i = 1; i <= 7; i++) Assert.False(Shown("Truck" + i));
+	}
+
+	[Fact]
+	public void WithoutAShopVisitTheArenaShowsTheFirstVehicle()
+	{
+		Run("frames 1", "click MenuManager.play Play", "frames 2");
+		Assert.Equal(0, DataHandler.carSel);
+		Assert.True(Shown("Truck1"));
+		Assert.False(Shown("Truck2"));
+	}
+}
