@@ -118,7 +118,7 @@ public static class Scenes
 		level.point1 = Make("Waypoints1");
 		level.point2 = Make("Waypoints2");
 		Many("Destination", 4, tag: "Destination", parent: level.point1);
-		Many("Destination1-", 4, tag: "Destination1", parent: level.point2);
+		Many("AltDestination", 4, tag: "Destination1", parent: level.point2);
 		level.counterpanel = Make("CounterPanel");
 		level.counter3 = Make("Counter3", parent: level.counterpanel);
 		level.counter2 = Make("Counter2", false, parent: level.counterpanel);
@@ -151,7 +151,7 @@ public static class Scenes
 		vehicle.Spinner1 = trucks[0]; vehicle.Spinner2 = trucks[1]; vehicle.Spinner3 = trucks[2]; vehicle.Spinner4 = trucks[3];
 		vehicle.Spinner5 = trucks[4]; vehicle.Spinner6 = trucks[5]; vehicle.Spinner7 = trucks[6]; vehicle.Spinner8 = trucks[7];
 
-		Make("Center", tag: "Transform");
+		Make("Center", tag: "Transform", position: new Vector3(0, 0, 10));
 		foreach (var go in Many("Enemy", 12, tag: "Enemy1"))
 		{
 			Make("Marker" + go.name.Substring(5), tag: "Destroy1", parent: go);
