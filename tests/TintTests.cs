@@ -11,13 +11,15 @@ public class TintTests : GameTest
 		var truck = Find("Truck").GetComponent<Renderer>().material;
 		var truck1 = Find("Truck1").GetComponent<Renderer>().material;
 		Assert.Equal(new Color(1, 0, 0), truck.color);
+		Run("click CarSelection.OnCarChangeBtn -1");
+		Assert.Equal(new Color(1, 1, 1), truck.color);
+		Run("click CarSelection.OnCarChangeBtn 1");
+		Assert.Equal(new Color(1, 0, 0), truck1.color);
 		Run("click CarSelection.OnCarChangeBtn 1");
 		Assert.Equal(new Color(0, 0, 1), truck.color);
 		Assert.Equal(new Color(0, 0, 1), truck1.color);
-		Run("click CarSelection.OnCarChangeBtn -1");
-		Assert.Equal(new Color(1, 1, 1), truck1.color);
 		Run("click CarSelection.OnPlayBtn");
-		Assert.Equal(4, PlayerPrefs.GetInt("ColorNumber"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ColorNumber"));
 		Run("frames 2");
 		Assert.Equal("Snow1", Scene);
 		Assert.Equal(new Color(1, 0, 0), Find("Truck").GetComponent<Renderer>().material.color);
