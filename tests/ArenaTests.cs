@@ -7,6 +7,13 @@ using Xunit;
 public class ArenaTests : GameTest
 {
 	static void EnterArena(int seed = 1) => Run("frames 1", "seed " + seed, "click MenuManager.play Play", "frames 2");
+
+	// Into the arena, past the countdown and until every enemy's collider is on.
+	static void PlayRound()
+	{
+		EnterArena();
+		Run("frames 419");
+	}
 	static float Force(string name) => Find(name).GetComponent<Rigidbody>().GetAccumulatedForce().z;
 	static NavMeshAgent Agent(string name) => Find(name).GetComponent<NavMeshAgent>();
 	static string Text(string name) => Find(name).GetComponent<Text>().text;

@@ -42,10 +42,4 @@ public abstract class GameTest
 		for (int i = 0; i < 2 * videos; i++) Run("click MenuManager.play Rewardvideo");
 		Run("frames 1");
 	}
-
-	// Into the arena from the menu, past the countdown and until every enemy's collider is on.
-	protected static void PlayRound(int seed = 1)
-	{
-		Run("frames 1", "seed " + seed, "click MenuManager.play Play", "frames 1", "frames 420");
-	}
 }
