@@ -20,18 +20,18 @@ public class CarSelection : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// value is the step, usually +1 or -1. Reaching 4 or more wraps to 0, and 0 or less jumps to
+	/// value is the step, usually +1 or -1. Going past 4 wraps to 0, and below 0 jumps to
 	/// 4. Example: from 3, +1 gives 4 and then 0; from 1, -1 gives 0 and then 4. arry1 therefore
 	/// needs at least 5 entries.
 	/// </summary>
 	public void OnCarChangeBtn(int value)
 	{
 		currentCarNumber += value;
-		if (currentCarNumber >= 4)
+		if (currentCarNumber > 4)
 		{
 			currentCarNumber = 0;
 		}
-		else if (currentCarNumber <= 0)
+		else if (currentCarNumber < 0)
 		{
 			currentCarNumber = 4;
 		}

@@ -3,25 +3,32 @@ using Xunit;
 
 public class TintTests : GameTest
 {
+	static readonly Color Red = new Color(1, 0, 0), Blue = new Color(0, 0, 1), Yellow = new Color(1, 1, 0), White = new Color(1, 1, 1);
+
+	static void Step(int value, Color expected)
+	{
+		Run("click CarSelection.OnCarChangeBtn " + value);
+		Assert.Equal(expected, Find("Truck").GetComponent<Renderer>().material.color);
+		Assert.Equal(expected, Find("Truck1").GetComponent<Renderer>().material.color);
+	}
+
 	[Fact]
-	public void TintStepsThroughTheColoursOnBothTrucksAndPlaySavesIt()
+	public void TintWalksTheWholeRingBothWaysOnBothTrucksAndPlaySavesIt()
 	{
 		Run("frames 1", "click MenuManager.play Selection", "frames 2", "click LevelLoad.LoadLevel 3", "frames 2");
 		Assert.Equal("Snow1", Scene);
-		var truck = Find("Truck").GetComponent<Renderer>().material;
-		var truck1 = Find("Truck1").GetComponent<Renderer>().material;
-		Assert.Equal(new Color(1, 0, 0), truck.color);
-		Run("click CarSelection.OnCarChangeBtn -1");
-		Assert.Equal(new Color(1, 1, 1), truck.color);
-		Run("click CarSelection.OnCarChangeBtn 1");
-		Assert.Equal(new Color(1, 0, 0), truck1.color);
-		Run("click CarSelection.OnCarChangeBtn 1");
-		Assert.Equal(new Color(0, 0, 1), truck.color);
-		Assert.Equal(new Color(0, 0, 1), truck1.color);
+		Assert.Equal(Red, Find("Truck").GetComponent<Renderer>().material.color);
+		Step(1, Blue);
+		Step(-1, Red);
+		Step(-1, White);
+		Step(-1, Yellow);
+		Step(1, White);
+		Step(1, Red);
+		Step(-1, White);
 		Run("click CarSelection.OnPlayBtn");
-		Assert.Equal(1, PlayerPrefs.GetInt("ColorNumber"));
+		Assert.Equal(4, PlayerPrefs.GetInt("ColorNumber"));
 		Run("frames 2");
 		Assert.Equal("Snow1", Scene);
-		Assert.Equal(new Color(1, 0, 0), Find("Truck").GetComponent<Renderer>().material.color);
+		Assert.Equal(Red, Find("Truck").GetComponent<Renderer>().material.color);
 	}
 }
