@@ -280,6 +280,10 @@ public class Buy : MonoBehaviour
 			}
 
 			Buybtn3.SetActive(false);
+			Buybtn4.SetActive(false);
+			Buybtn5.SetActive(false);
+			Buybtn6.SetActive(false);
+			Buybtn7.SetActive(false);
 		}
 		else if (Spinner4.activeInHierarchy)
 		{
@@ -396,6 +400,7 @@ public class Buy : MonoBehaviour
 			Playbtn.SetActive(false);
 			Buybtn1.SetActive(false);
 			Buybtn2.SetActive(false);
+			Buybtn3.SetActive(false);
 			Buybtn4.SetActive(false);
 			Buybtn5.SetActive(false);
 			Buybtn6.SetActive(false);
@@ -478,6 +483,7 @@ public class Buy : MonoBehaviour
 			}
 
 			Playbtn.SetActive(false);
+			Buybtn1.SetActive(false);
 			Buybtn2.SetActive(false);
 			Buybtn3.SetActive(false);
 			Buybtn4.SetActive(false);
@@ -560,6 +566,7 @@ public class Buy : MonoBehaviour
 			}
 
 			Playbtn.SetActive(false);
+			Buybtn1.SetActive(false);
 			Buybtn2.SetActive(false);
 			Buybtn3.SetActive(false);
 			Buybtn4.SetActive(false);
@@ -638,6 +645,7 @@ public class Buy : MonoBehaviour
 			}
 
 			Playbtn.SetActive(false);
+			Buybtn1.SetActive(false);
 			Buybtn2.SetActive(false);
 			Buybtn3.SetActive(false);
 			Buybtn4.SetActive(false);

@@ -23,6 +23,20 @@ public class ShopTests : GameTest
 	}
 
 	[Fact]
+	public void PickingAVehicleShowsOnlyItsOwnBuyButton()
+	{
+		Run("frames 1");
+		EarnCrowns(40);
+		OpenShop();
+		Run("click CarSelector.Truck5Select", "frames 1", "click Buy.Buy4", "frames 1");
+		foreach (var (from, to) in new[] { (2, 6), (2, 7), (2, 8), (6, 3), (4, 5) })
+		{
+			Run("click CarSelector.Truck" + from + "Select", "frames 1", "click CarSelector.Truck" + to + "Select", "frames 1");
+			for (int i = 1; i <= 7; i++) Assert.Equal(i == to - 1 && to != 5, Shown("BuyButton" + i));
+		}
+	}
+
+	[Fact]
 	public void BuyingCutsTheBalanceSavesTheLockAndSelectsTheVehicle()
 	{
 		Run("frames 1");
