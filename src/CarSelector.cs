@@ -20,8 +20,8 @@ public class CarSelector : MonoBehaviour
 	public int carSelected;
 
 	/// <summary>
-	/// count starts at 0, so Update changes nothing until Next or previus is first pressed. Until
-	/// then the direct TruckNSelect buttons control which spinner is shown.
+	/// count starts at 0, so Update changes nothing until a vehicle is picked or Next or previus is
+	/// first pressed. From then on Update keeps spinner count shown.
 	/// </summary>
 	int count;
 
@@ -40,8 +40,8 @@ public class CarSelector : MonoBehaviour
 
 	}
 	/// <summary>
-	/// Each TruckNSelect activates spinner N only and sets carSelected to N. If count is not 0, the
-	/// next Update overrides this with the spinner for count.
+	/// Each TruckNSelect activates spinner N only and sets carSelected and count to N, so Update
+	/// keeps it shown and Next and previus step from it.
 	/// </summary>
 	public void Truck1Select()
 	{
@@ -54,6 +54,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 1;
+		count = 1;
 
 	}
 	public void Truck2Select()
@@ -67,6 +68,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 2;
+		count = 2;
 
 	}
 	public void Truck3Select()
@@ -80,6 +82,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 3;
+		count = 3;
 
 	}
 	public void Truck4Select()
@@ -93,6 +96,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 4;
+		count = 4;
 
 	}
 	public void Truck5Select()
@@ -106,6 +110,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 5;
+		count = 5;
 
 	}
 	public void Truck6Select()
@@ -119,6 +124,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 6;
+		count = 6;
 
 	}
 	public void Truck7Select()
@@ -132,6 +138,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(true);
 		Smippner8.SetActive(false);
 		carSelected = 7;
+		count = 7;
 
 	}
 
@@ -146,6 +153,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(true);
 		carSelected = 8;
+		count = 8;
 
 	}
 
@@ -265,20 +273,21 @@ public class CarSelector : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves one step right, clamped so count never goes above 8.
+	/// Moves one step right from the shown vehicle, clamped so count never goes above 8.
 	/// </summary>
 	public void Next() {
-		count++;
+		count = carSelected + 1;
 		if (count >= 8)
 		{
 			count = 8;
 		}
 	}
 	/// <summary>
-	/// Moves one step left, clamped at 1. Once count has been set, it never returns to 0.
+	/// Moves one step left from the shown vehicle, clamped at 1. Once count has been set, it never
+	/// returns to 0.
 	/// </summary>
 	public void previus() {
-		count--;
+		count = carSelected - 1;
 		if (count <= 1)
 		{
 			count = 1;

@@ -20,14 +20,19 @@ public class DataHandler : MonoBehaviour {
     // Use this for initialization
     void Start ()
     {
-        // The first DataHandler to start becomes the shared instance; later ones are left
-        // unassigned.
+        // The first DataHandler to start becomes the shared instance. A later copy, made when its
+        // scene loads again, is destroyed before it can reset the chosen vehicle.
         if (_instance == null)
         {
             _instance = this;
         }
+        else
+        {
+            Destroy(gameObject);
+            return;
+        }
 
-        // Every Start resets the selection to vehicle 1, including the start of a later copy.
+        // Only the shared instance starts the selection at vehicle 1.
         carSel = 1;
 
     }

@@ -7,15 +7,19 @@ public class ShopTests : GameTest
 	static void OpenShop() => Run("frames 1", "click MenuManager.play Selection", "frames 2");
 
 	[Fact]
-	public void BrowsingShowsTheOwnedFirstVehicleAndALockedOnesPrice()
+	public void BrowsingStepsFromTheShownVehicleAndShowsItsOwnedMarkerOrPrice()
 	{
 		OpenShop();
 		Assert.True(Shown("Truck1") && Shown("Owned1") && Shown("PlayButton"));
+		Run("click CarSelector.Next", "frames 2");
+		Assert.True(Shown("Truck2") && Shown("BuyButton1"));
 		Run("click CarSelector.Truck3Select", "frames 1");
 		Assert.True(Shown("Truck3") && Shown("Price2") && Shown("BuyButton2"));
 		Assert.False(Shown("Truck1") || Shown("Owned3") || Shown("PlayButton") || Shown("PlayButton1"));
 		Assert.Equal("100", Find("Price2").GetComponent<Text>().text);
-		Run("click CarSelector.Next", "click CarSelector.Next", "frames 2");
+		Run("click CarSelector.Next", "frames 2");
+		Assert.True(Shown("Truck4") && Shown("BuyButton3"));
+		Run("click CarSelector.Truck2Select", "frames 2");
 		Assert.True(Shown("Truck2") && Shown("BuyButton1"));
 		Run("click CarSelector.previus", "frames 2");
 		Assert.True(Shown("Truck1") && Shown("PlayButton"));
@@ -65,13 +69,17 @@ public class ShopTests : GameTest
 	}
 
 	[Fact]
-	public void PlayingTheShownVehicleShowsItInTheArena()
+	public void PlayingTheShownVehicleShowsItInTheArenaAndAnotherShopVisitKeepsIt()
 	{
 		OpenShop();
 		Run("click CarSelector.Truck8Select", "click LevelLoad.LoadLevel 2", "frames 2");
 		Assert.Equal("Level1", Scene);
 		Assert.True(Shown("Truck8"));
 		for (int i = 1; i <= 7; i++) Assert.False(Shown("Truck" + i));
+		Run("click LevelManager.Yes", "frames 1", "click MenuManager.play Selection", "frames 2", "click LevelLoad.Quit", "frames 2");
+		Run("click MenuManager.play Play", "frames 2");
+		Assert.True(Shown("Truck8"));
+		Assert.Single(Engine.Objects, o => o.GetComponent<DataHandler>() != null);
 	}
 
 	[Fact]
