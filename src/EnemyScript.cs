@@ -164,7 +164,8 @@ public class EnemyScript : MonoBehaviour
     }
     /// <summary>
     /// Restores the knocked enemy's agent and movement after 4 s. The agent must stay off while the
-    /// Rigidbody force acts, or the NavMeshAgent would cancel the push.
+    /// Rigidbody force acts, or the NavMeshAgent would cancel the push. It runs on the knocked
+    /// enemy's own script, so it outlives the pusher and ends if the knocked enemy falls off.
     /// </summary>
     IEnumerator moveenemy(GameObject other)
     {
@@ -176,16 +177,16 @@ public class EnemyScript : MonoBehaviour
     {
         // For each named enemy this records the hitter as the last pusher in "Enemy", clears
         // "Enemynamess", pushes the target back and freezes its navigation. The score is credited
-        // later, when the pushed enemy hits Gameover.
+        // later, when the pushed enemy hits Gameover. The push points from this enemy to the other,
+        // whatever side the hit comes from.
+        Vector3 away = (other.transform.position - transform.position).normalized;
         if (other.gameObject.name == "Enemy1")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            // The force scales with the frame time: at 60 fps, 40000 × 0.0167 ≈ 667 along -z in
-            // world space, whatever the hit direction.
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -194,8 +195,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -204,8 +205,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -214,8 +215,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -224,8 +225,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -234,8 +235,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -244,8 +245,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -254,8 +255,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -264,8 +265,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -274,8 +275,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -284,8 +285,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }
@@ -294,8 +295,8 @@ public class EnemyScript : MonoBehaviour
             PlayerPrefs.DeleteKey("Enemynamess");
             string c = this.gameObject.name;
             PlayerPrefs.SetString("Enemy", c);
-            other.gameObject.GetComponent<Rigidbody>().AddForce(Vector3.back * Time.deltaTime * 40000);
-            StartCoroutine(moveenemy(other.gameObject));
+            other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
+            other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
             other.gameObject.GetComponent<EnemyScript>().move = false;
         }

@@ -108,9 +108,10 @@ public class ScoreManager : MonoBehaviour
         // Saved each frame and read back at once to fill Scoretext.
         PlayerPrefs.SetInt("TotallPoint", playerscores);
 
-        // Re-queried every frame; ordering from FindGameObjectsWithTag is not guaranteed, so index
-        // i need not match enemy i.
+        // Re-queried every frame; FindGameObjectsWithTag guarantees no order, so the enemies are
+        // sorted by the number in their names (Enemy1 to Enemy12) and index i holds enemy i + 1.
         players = GameObject.FindGameObjectsWithTag("Enemy1");
+        System.Array.Sort(players, (a, b) => int.Parse(a.name.Substring(5)).CompareTo(int.Parse(b.name.Substring(5))));
 
         Scoretext.text = PlayerPrefs.GetInt("TotallPoint").ToString();
 

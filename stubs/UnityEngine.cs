@@ -128,6 +128,15 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
+		public static Vector3 operator -(Vector3 a, Vector3 b) => a + -b;
+		public Vector3 normalized
+		{
+			get
+			{
+				float length = (float)Math.Sqrt(x * x + y * y + z * z);
+				return length > 1e-5f ? this * (1 / length) : new Vector3(0, 0, 0);
+			}
+		}
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 

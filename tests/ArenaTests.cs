@@ -14,7 +14,13 @@ public class ArenaTests : GameTest
 		EnterArena();
 		Run("frames 419");
 	}
-	static float Force(string name) => Find(name).GetComponent<Rigidbody>().GetAccumulatedForce().z;
+	static Vector3 Force(string name) => Find(name).GetComponent<Rigidbody>().GetAccumulatedForce();
+	static Vector3 Away(string from, string to) => (Find(to).transform.position - Find(from).transform.position).normalized;
+	static void AssertForce(Vector3 expected, string name)
+	{
+		Assert.Equal(expected.x, Force(name).x, 1);
+		Assert.Equal(expected.z, Force(name).z, 1);
+	}
 	static NavMeshAgent Agent(string name) => Find(name).GetComponent<NavMeshAgent>();
 	static string Text(string name) => Find(name).GetComponent<Text>().text;
 
@@ -67,14 +73,14 @@ public class ArenaTests : GameTest
 	}
 
 	[Fact]
-	public void AnEnemyThatHitsAnotherKnocksItBackStopsItForFourSecondsAndIsRecorded()
+	public void AnEnemyThatHitsAnotherKnocksItAwayStopsItForFourSecondsEvenIfItFallsOffAndIsRecorded()
 	{
 		PlayRound();
 		Run("collide Enemy1 Enemy2");
-		Assert.Equal(-40000 / 60f, Force("Enemy2"), 1);
+		AssertForce(Away("Enemy1", "Enemy2") * (40000 / 60f), "Enemy2");
 		Assert.False(Agent("Enemy2").enabled || Find("Enemy2").GetComponent<EnemyScript>().move);
 		Assert.Equal("Enemy2", PlayerPrefs.GetString("Enemy"));
-		Run("frames 235");
+		Run("collide Enemy1 Gameover", "frames 235");
 		Assert.False(Agent("Enemy2").enabled);
 		Run("frames 10");
 		Assert.True(Agent("Enemy2").enabled && Find("Enemy2").GetComponent<EnemyScript>().move);
@@ -87,8 +93,8 @@ public class ArenaTests : GameTest
 		Run("collide Player Enemy1");
 		Assert.Equal("Enemy1", PlayerPrefs.GetString("Enemynamess"));
 		Assert.NotNull(Find("HitEffect(Clone)"));
-		Assert.Equal(-12 * 3000 / 60f, Force("Player"), 1);
-		Assert.Equal(12 * 3000 / 60f, Force("Enemy1"), 1);
+		AssertForce(Away("Player", "Enemy1") * (-3000 / 60f), "Player");
+		AssertForce(Away("Player", "Enemy1") * (3000 / 60f), "Enemy1");
 		Assert.False(Agent("Enemy1").enabled);
 		Run("frames 125");
 		Assert.True(Agent("Enemy1").enabled);
@@ -99,15 +105,16 @@ public class ArenaTests : GameTest
 	{
 		PlayRound();
 		Run("collide Player Enemy1", "collide Enemy1 Gameover");
-		float player = Force("Player");
+		var player = Force("Player");
 		Run("collide Player Enemy2");
-		Assert.Equal(player, Force("Player"));
-		Assert.Equal(12 * 10000 / 60f, Force("Enemy2"), 1);
+		AssertForce(player, "Player");
+		AssertForce(Away("Player", "Enemy2") * (10000 / 60f), "Enemy2");
 		Run("collide Enemy4 Enemy3", "collide Enemy4 Gameover", "collide Enemy5 Enemy3", "collide Enemy5 Gameover");
 		Assert.Equal(2, ScoreManager.enemycores3);
-		Run("collide Player Enemy6");
-		Assert.Equal(player - 10000 / 60f, Force("Player"), 1);
-		Assert.Equal(11 * 10000 / 60f, Force("Enemy6"), 1);
+		var enemy = Force("Enemy3");
+		Run("collide Player Enemy3");
+		AssertForce(player - Away("Player", "Enemy3") * (10000 / 60f), "Player");
+		AssertForce(enemy, "Enemy3");
 	}
 
 	[Fact]
