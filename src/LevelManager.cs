@@ -152,9 +152,9 @@ public class LevelManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey fires every frame the key is held, so Show can be asked for again each frame
-        // while an ad is available.
-        if(Input.GetKey(KeyCode.Escape))
+        // GetKeyDown fires only on the frame the key goes down, so holding it pauses and asks for
+        // an interstitial once.
+        if(Input.GetKeyDown(KeyCode.Escape))
         {
             Exitpanel.SetActive(true);
             Time.timeScale = 0f;

@@ -107,11 +107,13 @@ public class MenuManager : MonoBehaviour {
     IEnumerator seetingoffs()
     {
         // Waits 1.1 s before hiding the panel; hiding sooner would cut off the "Settingoff"
-        // animation.
+        // animation. A press in the meantime is dropped, so the counter again matches the hidden
+        // panel.
         yield return new WaitForSeconds(1.1f);
 
 
         seetingpanel.SetActive(false);
+        count1 = 0;
     }
 
 
@@ -218,9 +220,9 @@ public class MenuManager : MonoBehaviour {
             PlayerPrefs.SetString("Playername", name);
         }
 
-        // GetKey is true on every frame the key is held, so the panel and interstitial check
-        // repeat while it is down.
-        if(Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so holding it shows the panel
+        // and asks for an interstitial once.
+        if(Input.GetKeyDown(KeyCode.Escape))
         {
             Exitpanel.SetActive(true);
 

@@ -17,6 +17,7 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly HashSet<KeyCode> heldKeys = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> lastKeys = new HashSet<KeyCode>();
 		internal static readonly List<(string name, Action build)> scenes = new List<(string, Action)>();
 		internal static int? pendingScene;
 		internal static Scene activeScene;
@@ -46,6 +47,8 @@ namespace UnityEngine
 				if (Live(b) && b.started && b.enabled) Call(b, "Update");
 			foreach (var c in coroutines.ToArray())
 				if (coroutines.Contains(c) && Time.time >= c.resumeAt) Step(c);
+			lastKeys.Clear();
+			lastKeys.UnionWith(heldKeys);
 			heldKeys.Clear();
 			if (pendingScene != null) LoadPending();
 		}
@@ -69,6 +72,7 @@ namespace UnityEngine
 			foreach (var o in objects.ToArray()) Destroy(o);
 			coroutines.Clear();
 			heldKeys.Clear();
+			lastKeys.Clear();
 			scenes.Clear();
 			pendingScene = null;
 			activeScene = default;

@@ -222,7 +222,8 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static bool GetKey(KeyCode key) => Engine.heldKeys.Contains(key);
+		// True only on the frame a hold begins.
+		public static bool GetKeyDown(KeyCode key) => Engine.heldKeys.Contains(key) && !Engine.lastKeys.Contains(key);
 	}
 
 	public static class Application
