@@ -21,14 +21,14 @@ public class EnemyScript : MonoBehaviour
     public Vector3 Target;
     public GameObject[] enemy;
     private int number;
-    private GameObject enemy1;
+    private GameObject waypoint;
     public GameObject player;
     public bool move=true;
-    bool randaondestinationassign=true;
+    bool firstTarget=true;
     // Start is called before the first frame update
     void Start()
     {
-        // The collider stays off until gamplayrandon re-enables it 1.8 s after the first target,
+        // The collider stays off until afterFirstTarget re-enables it 1.8 s after the first target,
         // so enemies cannot shove each other during the opening rush.
         GetComponent<Collider>().enabled = false;
         player = GameObject.FindGameObjectWithTag("Transform");
@@ -116,7 +116,7 @@ public class EnemyScript : MonoBehaviour
         if (SceneManager.GetActiveScene().name == "Main_Menu")
         {
             number = Random.Range(0, enemy.Length);
-            enemy1 = enemy[number];
+            waypoint = enemy[number];
             float x = this.gameObject.transform.position.x;
             float z = this.gameObject.transform.position.z;
 
@@ -124,16 +124,16 @@ public class EnemyScript : MonoBehaviour
             float app_z = Random.Range(z - 10, z + 10);
             Target = new Vector3(app_x, this.gameObject.transform.position.y, app_z);
 
-            nav.SetDestination(enemy1.transform.position);
+            nav.SetDestination(waypoint.transform.position);
         }
         else
         {
             // The first arena call heads for the "Transform"-tagged object; every later call picks
             // a random waypoint.
-            if (!randaondestinationassign)
+            if (!firstTarget)
             {
                 number = Random.Range(0, enemy.Length);
-                enemy1 = enemy[number];
+                waypoint = enemy[number];
                 float x = this.gameObject.transform.position.x;
                 float z = this.gameObject.transform.position.z;
 
@@ -141,24 +141,24 @@ public class EnemyScript : MonoBehaviour
                 float app_z = Random.Range(z - 10, z + 10);
                 Target = new Vector3(app_x, this.gameObject.transform.position.y, app_z);
 
-                nav.SetDestination(enemy1.transform.position);
+                nav.SetDestination(waypoint.transform.position);
             }
             else
             {
                 nav.SetDestination(player.transform.position);
                 // Each first-phase call starts a fresh coroutine, so the collider enable can fire
                 // more than once if newtargets is called again within 1.8 s.
-                StartCoroutine(gamplayrandon());
+                StartCoroutine(afterFirstTarget());
             }
         }
        
     }
-    IEnumerator gamplayrandon()
+    IEnumerator afterFirstTarget()
     {
         // The near-zero wait only defers the flag flip to a later frame; it does not act as a
         // timed delay.
         yield return new WaitForSeconds(0.0001f);
-        randaondestinationassign = false;
+        firstTarget = false;
         yield return new WaitForSeconds(1.8f);
         this.GetComponent<Collider>().enabled = true;
     }
@@ -183,8 +183,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy1")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -193,8 +192,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy2")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -203,8 +201,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy3")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -213,8 +210,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy4")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -223,8 +219,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy5")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -233,8 +228,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy6")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -243,8 +237,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy7")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -253,8 +246,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy8")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -263,8 +255,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy9")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -273,8 +264,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy10")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -283,8 +273,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy11")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
@@ -293,8 +282,7 @@ public class EnemyScript : MonoBehaviour
         if (other.gameObject.name == "Enemy12")
         {
             PlayerPrefs.DeleteKey("Enemynamess");
-            string c = this.gameObject.name;
-            PlayerPrefs.SetString("Enemy", c);
+            PlayerPrefs.SetString("Enemy", gameObject.name);
             other.gameObject.GetComponent<Rigidbody>().AddForce(away * Time.deltaTime * 40000);
             other.gameObject.GetComponent<EnemyScript>().StartCoroutine(moveenemy(other.gameObject));
             other.gameObject.GetComponent<NavMeshAgent>().enabled = false;
