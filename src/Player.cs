@@ -44,7 +44,7 @@ public class Player : MonoBehaviour
         // by below.
         if (other.gameObject.tag =="Enemy1")
         {
-            GameObject particel = Instantiate(part, other.transform.position, other.transform.rotation);
+            Instantiate(part, other.transform.position, other.transform.rotation);
             // The way from the player to the enemy: the enemy is pushed along it, the player against
             // it.
             Vector3 away = (other.transform.position - transform.position).normalized;
