@@ -10,7 +10,7 @@ using UnityEngine.Advertisements;
 /// </summary>
 public class MenuManager : MonoBehaviour {
 
-    int count1;
+    int settingsPresses;
 
     public string name;
 
@@ -46,7 +46,7 @@ public class MenuManager : MonoBehaviour {
     public GameObject soundbtn;
     public Image loading;
 
-    int count;
+    int soundPresses;
   
     void Awake()
     {
@@ -89,22 +89,22 @@ public class MenuManager : MonoBehaviour {
     /// </summary>
     public void seetings()
     {
-        count1++;
-        if (count1==1)
+        settingsPresses++;
+        if (settingsPresses==1)
         {
             seetingpanel.SetActive(true);
           
         }
-        if (count1==2)
+        if (settingsPresses==2)
         {
             seeting.Play("Settingoff");
           
-            count1 = 0;
-            StartCoroutine(seetingoffs());
+            settingsPresses = 0;
+            StartCoroutine(settingsOff());
         }
     }
 
-    IEnumerator seetingoffs()
+    IEnumerator settingsOff()
     {
         // Waits 1.1 s before hiding the panel; hiding sooner would cut off the "Settingoff"
         // animation. A press in the meantime is dropped, so the counter again matches the hidden
@@ -113,7 +113,7 @@ public class MenuManager : MonoBehaviour {
 
 
         seetingpanel.SetActive(false);
-        count1 = 0;
+        settingsPresses = 0;
     }
 
 
@@ -164,17 +164,17 @@ public class MenuManager : MonoBehaviour {
 
                 // Toggles on alternate presses: 1 pauses all audio and shows sound[1], 2 resumes,
                 // shows sound[0] and resets to 0.
-                count++;
-               if(count==1)
+                soundPresses++;
+               if(soundPresses==1)
                 {
                     AudioListener.pause = true;
                     sondbtn.GetComponent<Image>().sprite = sound[1];
                 }
-               else if(count == 2)
+               else if(soundPresses == 2)
                 {
                     AudioListener.pause = false;
                     sondbtn.GetComponent<Image>().sprite = sound[0];
-                    count = 0;
+                    soundPresses = 0;
                 }
                 break;
             case "Rewardvideo":
@@ -184,8 +184,7 @@ public class MenuManager : MonoBehaviour {
 
                     // Adds 5 to the lifetime total as soon as Show is called, without waiting for
                     // the video to finish.
-                    int  c= PlayerPrefs.GetInt("Highscore") + 5;
-                    PlayerPrefs.SetInt("Highscore", c);
+                    PlayerPrefs.SetInt("Highscore", PlayerPrefs.GetInt("Highscore") + 5);
                 }
                 else
                 {
@@ -215,9 +214,7 @@ public class MenuManager : MonoBehaviour {
         // An empty name field stores "Player" so a name is always saved.
         if (playername.text==string.Empty)
         {
-            string name = "Player";
-
-            PlayerPrefs.SetString("Playername", name);
+            PlayerPrefs.SetString("Playername", "Player");
         }
 
         // GetKeyDown is true only on the frame the key goes down, so holding it shows the panel
