@@ -33,7 +33,7 @@ public class LevelManager : MonoBehaviour
     [SerializeField]
     private GameObject Winner;
     public GameObject[] EnvSelect;
-    int count;
+    int arena;
     public bool gameplay = true;
     public GameObject YOuwon;
     public GameObject player;
@@ -47,8 +47,8 @@ public class LevelManager : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        count = Random.Range(0, EnvSelect.Length);
-        EnvSelect[count].SetActive(true);
+        arena = Random.Range(0, EnvSelect.Length);
+        EnvSelect[arena].SetActive(true);
         if (EnvSelect[4].activeInHierarchy)
         {
             position = false;
