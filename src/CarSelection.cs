@@ -8,15 +8,15 @@ public class CarSelection : MonoBehaviour {
 	public GameObject truck;
 	public GameObject truck1;
 
-	private int currentCarNumber;
+	private int currentColorNumber;
 
 	// Use this for initialization
 	void Start ()
 	{
-		currentCarNumber = 0;
+		currentColorNumber = 0;
 		// The tint starts at index 0. arry1 must hold at least one colour, or indexing throws.
-		truck.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
-		truck1.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
+		truck.gameObject.GetComponent<Renderer>().material.color = arry1[currentColorNumber];
+		truck1.gameObject.GetComponent<Renderer>().material.color = arry1[currentColorNumber];
 	}
 	
 	/// <summary>
@@ -26,22 +26,22 @@ public class CarSelection : MonoBehaviour {
 	/// </summary>
 	public void OnCarChangeBtn(int value)
 	{
-		currentCarNumber += value;
-		if (currentCarNumber > 4)
+		currentColorNumber += value;
+		if (currentColorNumber > 4)
 		{
-			currentCarNumber = 0;
+			currentColorNumber = 0;
 		}
-		else if (currentCarNumber < 0)
+		else if (currentColorNumber < 0)
 		{
-			currentCarNumber = 4;
+			currentColorNumber = 4;
 		}
-		truck.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
-		truck1.gameObject.GetComponent<Renderer>().material.color = arry1[currentCarNumber];
+		truck.gameObject.GetComponent<Renderer>().material.color = arry1[currentColorNumber];
+		truck1.gameObject.GetComponent<Renderer>().material.color = arry1[currentColorNumber];
 	}
 	public void OnPlayBtn()
 	{
 		// The chosen tint index is saved so the next scene can read it back after the load.
-		PlayerPrefs.SetInt("ColorNumber", currentCarNumber);
+		PlayerPrefs.SetInt("ColorNumber", currentColorNumber);
 		SceneManager.LoadScene("Snow1");
 	}
 	
