@@ -20,10 +20,10 @@ public class CarSelector : MonoBehaviour
 	public int carSelected;
 
 	/// <summary>
-	/// count starts at 0, so Update changes nothing until a vehicle is picked or Next or previus is
-	/// first pressed. From then on Update keeps spinner count shown.
+	/// carToShow starts at 0, so Update changes nothing until a vehicle is picked or Next or
+	/// previus is first pressed. From then on Update keeps spinner carToShow shown.
 	/// </summary>
-	int count;
+	int carToShow;
 
 	// Use this for initialization
 	void Start()
@@ -40,8 +40,8 @@ public class CarSelector : MonoBehaviour
 
 	}
 	/// <summary>
-	/// Each TruckNSelect activates spinner N only and sets carSelected and count to N, so Update
-	/// keeps it shown and Next and previus step from it.
+	/// Each TruckNSelect activates spinner N only and sets carSelected and carToShow to N, so
+	/// Update keeps it shown and Next and previus step from it.
 	/// </summary>
 	public void Truck1Select()
 	{
@@ -54,7 +54,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 1;
-		count = 1;
+		carToShow = 1;
 
 	}
 	public void Truck2Select()
@@ -68,7 +68,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 2;
-		count = 2;
+		carToShow = 2;
 
 	}
 	public void Truck3Select()
@@ -82,7 +82,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 3;
-		count = 3;
+		carToShow = 3;
 
 	}
 	public void Truck4Select()
@@ -96,7 +96,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 4;
-		count = 4;
+		carToShow = 4;
 
 	}
 	public void Truck5Select()
@@ -110,7 +110,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 5;
-		count = 5;
+		carToShow = 5;
 
 	}
 	public void Truck6Select()
@@ -124,7 +124,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(false);
 		carSelected = 6;
-		count = 6;
+		carToShow = 6;
 
 	}
 	public void Truck7Select()
@@ -138,7 +138,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(true);
 		Smippner8.SetActive(false);
 		carSelected = 7;
-		count = 7;
+		carToShow = 7;
 
 	}
 
@@ -153,7 +153,7 @@ public class CarSelector : MonoBehaviour
 		Smippner7.SetActive(false);
 		Smippner8.SetActive(true);
 		carSelected = 8;
-		count = 8;
+		carToShow = 8;
 
 	}
 
@@ -161,9 +161,9 @@ public class CarSelector : MonoBehaviour
 	void Update()
 	{
 		Debug.Log(carSelected);
-		// Once count is 1 to 8, the matching spinner is forced on every frame. This keeps the
+		// Once carToShow is 1 to 8, the matching spinner is forced on every frame. This keeps the
 		// arrow navigation and the active spinner in step.
-		if (count == 1)
+		if (carToShow == 1)
 		{
 			Smippner1.SetActive(true);
 			Smippner2.SetActive(false);
@@ -179,7 +179,7 @@ public class CarSelector : MonoBehaviour
 			DataHandler._instance.selectCar(1);
 
 		}
-		if (count == 2)
+		if (carToShow == 2)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(true);
@@ -192,7 +192,7 @@ public class CarSelector : MonoBehaviour
 			carSelected = 2;
 
 		}
-		if (count == 3)
+		if (carToShow == 3)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(false);
@@ -205,7 +205,7 @@ public class CarSelector : MonoBehaviour
 			carSelected = 3;
 
 		}
-		if (count == 4)
+		if (carToShow == 4)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(false);
@@ -218,7 +218,7 @@ public class CarSelector : MonoBehaviour
 			carSelected = 4;
 
 		}
-		if (count == 5)
+		if (carToShow == 5)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(false);
@@ -231,7 +231,7 @@ public class CarSelector : MonoBehaviour
 			carSelected = 5;
 
 		}
-		if (count == 6)
+		if (carToShow == 6)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(false);
@@ -244,7 +244,7 @@ public class CarSelector : MonoBehaviour
 			carSelected = 6;
 
 		}
-		if (count == 7)
+		if (carToShow == 7)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(false);
@@ -257,7 +257,7 @@ public class CarSelector : MonoBehaviour
 			carSelected = 7;
 
 		}
-		if (count == 8)
+		if (carToShow == 8)
 		{
 			Smippner1.SetActive(false);
 			Smippner2.SetActive(false);
@@ -273,24 +273,24 @@ public class CarSelector : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves one step right from the shown vehicle, clamped so count never goes above 8.
+	/// Moves one step right from the shown vehicle, clamped so carToShow never goes above 8.
 	/// </summary>
 	public void Next() {
-		count = carSelected + 1;
-		if (count >= 8)
+		carToShow = carSelected + 1;
+		if (carToShow >= 8)
 		{
-			count = 8;
+			carToShow = 8;
 		}
 	}
 	/// <summary>
-	/// Moves one step left from the shown vehicle, clamped at 1. Once count has been set, it never
-	/// returns to 0.
+	/// Moves one step left from the shown vehicle, clamped at 1. Once carToShow has been set, it
+	/// never returns to 0.
 	/// </summary>
 	public void previus() {
-		count = carSelected - 1;
-		if (count <= 1)
+		carToShow = carSelected - 1;
+		if (carToShow <= 1)
 		{
-			count = 1;
+			carToShow = 1;
 		}
 	}
 }
