@@ -51,29 +51,29 @@ public class ScoreManager : MonoBehaviour
     /// <summary>
     /// Each method adds to one enemy's score; the number in its name picks the enemy.
     /// </summary>
-    public void Enemyscore(int amount1)
+    public void Enemyscore(int amount)
     {
-        enemycores1 += amount1;
+        enemycores1 += amount;
     }
-    public void Enemyscore2(int amount2)
+    public void Enemyscore2(int amount)
     {
-        enemycores2 += amount2;
+        enemycores2 += amount;
     }
-    public void Enemyscore3(int amount3)
+    public void Enemyscore3(int amount)
     {
-        enemycores3 += amount3;
+        enemycores3 += amount;
     }
-    public void Enemyscore4(int amount4)
+    public void Enemyscore4(int amount)
     {
-        enemycores4 += amount4;
+        enemycores4 += amount;
     }
-    public void Enemyscore5(int amount5)
+    public void Enemyscore5(int amount)
     {
-        enemycores5 += amount5;
+        enemycores5 += amount;
     }
-    public void Enemyscore6(int amount6)
+    public void Enemyscore6(int amount)
     {
-        enemycores6 += amount6;
+        enemycores6 += amount;
     }
     public void Enemyscore7(int amount)
     {
