@@ -37,9 +37,9 @@ public class DataHandler : MonoBehaviour {
 
     }
 
-    public void selectCar(int a)
+    public void selectCar(int car)
     {
-        carSel = a;
+        carSel = car;
     }
 
     void Update () {

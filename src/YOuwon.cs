@@ -26,8 +26,8 @@ public class YOuwon : MonoBehaviour {
     /// <summary>
     /// Replaces the running count outright; passing 0 restarts the crown tally.
     /// </summary>
-    public void counts(int a)
+    public void counts(int crowns)
     {
-        count = a;
+        count = crowns;
     }
 }
